@@ -1,0 +1,12 @@
+/*
+ * Declares an attribute class whose get-only properties hold four pieces of command metadata.
+ */
+namespace SoltaVik.CommandSystem;
+
+public class CommandAttribute : System.Attribute
+{
+    public string description { get; }
+    public string alias { get; }
+    public string className { get; }
+    public bool useClassName { get; }
+}
