@@ -1,4 +1,3 @@
-using Il2CppInterop.Runtime.Injection;
 using System;
 using System.Runtime.CompilerServices;
 using Il2CppInterop.Common.Attributes;

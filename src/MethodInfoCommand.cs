@@ -1,4 +1,3 @@
-using Il2CppInterop.Runtime.Injection;
 using System;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -67,8 +66,7 @@ namespace SoltaVik.CommandSystem
             public unsafe Il2CppSystem.Type _MakeDelegate_b__1_0(Il2CppSystem.Reflection.ParameterInfo x)
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-                IntPtr* ptr2;
-                ptr2 = stackalloc IntPtr[1];
+                IntPtr* ptr2 = stackalloc IntPtr[1];
                 ptr2[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)x);
                 IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__MakeDelegate_b__1_0_Internal_Type_ParameterInfo_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr2, out var exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);

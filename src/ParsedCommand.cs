@@ -1,7 +1,6 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 
@@ -43,7 +42,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr val = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_raw_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_raw_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out val);
 			Il2CppException.RaiseExceptionIfNecessary(val);
 			return IL2CPP.Il2CppStringToManaged(intPtr);
 		}
@@ -54,7 +53,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = IL2CPP.ManagedStringToIl2Cpp(value);
 			IntPtr intPtr2 = default(IntPtr);
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_raw_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), ref intPtr2);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_raw_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), out intPtr2);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr2);
 		}
 	}
@@ -67,7 +66,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr val = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_command_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_command_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out val);
 			Il2CppException.RaiseExceptionIfNecessary(val);
 			return IL2CPP.Il2CppStringToManaged(intPtr);
 		}
@@ -78,7 +77,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = IL2CPP.ManagedStringToIl2Cpp(value);
 			IntPtr intPtr2 = default(IntPtr);
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_command_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), ref intPtr2);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_command_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), out intPtr2);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr2);
 		}
 	}
@@ -91,7 +90,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = default(IntPtr);
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_args_Public_get_Il2CppReferenceArray_1_ParsedArgument_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref intPtr);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_args_Public_get_Il2CppReferenceArray_1_ParsedArgument_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 			return (intPtr2 == IntPtr.Zero) ? null : new Il2CppReferenceArray<ParsedArgument>(intPtr2);
 		}
@@ -102,7 +101,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtr(value);
 			IntPtr intPtr2 = default(IntPtr);
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_args_Private_set_Void_Il2CppReferenceArray_1_ParsedArgument_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), ref intPtr2);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_args_Private_set_Void_Il2CppReferenceArray_1_ParsedArgument_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), out intPtr2);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr2);
 		}
 	}
@@ -133,7 +132,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 	{
 		IntPtr intPtr = IL2CPP.ManagedStringToIl2Cpp(raw);
 		IntPtr intPtr2 = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), ref intPtr2);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)(&intPtr), out intPtr2);
 		Il2CppException.RaiseExceptionIfNecessary(intPtr2);
 	}
 
@@ -143,7 +142,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr val = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetCommand_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetCommand_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out val);
 		Il2CppException.RaiseExceptionIfNecessary(val);
 	}
 
@@ -153,7 +152,7 @@ public partial class ParsedCommand : Il2CppSystem.Object
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr val = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetArgs_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref val);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetArgs_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out val);
 		Il2CppException.RaiseExceptionIfNecessary(val);
 	}
 
