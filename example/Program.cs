@@ -1,5 +1,6 @@
 // Makes three commands, parses a command line (a sample one when none is given), prints the parsed command
-// and each command's signature, and says which command of that name matches the arguments.
+// and each command's signature, then converts the arguments of the command of that name that matches them
+// and prints the values; arguments that don't convert print the native exception's message.
 using System;
 using System.Linq;
 using Il2CppInterop.Runtime;
@@ -34,6 +35,24 @@ public class Program
             Console.WriteLine($"{signature.raw}{(matches ? "  <- matches" : "")}");
             match ??= matches ? signature : null;
         }
-        Console.WriteLine(match == null ? "No command matches." : $"Matching command: {match.raw}");
+        if (match == null)
+        {
+            Console.WriteLine("No command matches.");
+            return;
+        }
+        Console.WriteLine($"Matching command: {match.raw}");
+
+        // The game hands a parser over as a native ArgumentsParser; here one is made the same way.
+        var parser = new ArgumentsParser(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ArgumentsParser>.NativeClassPtr));
+        try
+        {
+            var values = match.Convert(parsed.args, parser);
+            for (var i = 0; i < values.Length; i++)
+                Console.WriteLine($"  {match.parameters[i]} = {values[i]}");
+        }
+        catch (Il2CppException e)
+        {
+            Console.WriteLine(e.Message);
+        }
     }
 }
