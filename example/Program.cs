@@ -1,9 +1,12 @@
 // Makes three commands, parses a command line (a sample one when none is given), prints the parsed command
 // and each command's signature, then converts the arguments of the command of that name that matches them
-// and prints the values; arguments that don't convert print the native exception's message.
+// and prints the values. An unknown name prints CommandNotFoundException's message, a name whose signatures
+// don't match MatchNotFoundException's, and arguments that don't convert the native exception's message.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Il2CppInterop.Runtime;
+using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using SoltaVik.CommandSystem;
 
 public class Program
@@ -27,17 +30,27 @@ public class Program
             new FuncCommand<string, int, string>(new System.Func<string, int, string>(Say)),
             new MethodInfoCommand(Il2CppType.Of<Program>().GetMethod(nameof(Heal))),
         };
+        var named = new List<Command>();
         Signature match = null;
         foreach (var command in commands)
         {
             var signature = new Signature(command);
-            var matches = signature.raw.Split(' ')[0] == parsed.command && signature.Matches(parsed.args);
+            var sameName = signature.raw.Split(' ')[0] == parsed.command;
+            var matches = sameName && signature.Matches(parsed.args);
             Console.WriteLine($"{signature.raw}{(matches ? "  <- matches" : "")}");
-            match ??= matches ? signature : null;
+            if (sameName)
+                named.Add(command);
+            if (matches)
+                match ??= signature;
+        }
+        if (named.Count == 0)
+        {
+            Console.WriteLine(new CommandNotFoundException(parsed).Message);
+            return;
         }
         if (match == null)
         {
-            Console.WriteLine("No command matches.");
+            Console.WriteLine(new MatchNotFoundException(parsed, new Il2CppReferenceArray<Command>(named.ToArray())).Message);
             return;
         }
         Console.WriteLine($"Matching command: {match.raw}");

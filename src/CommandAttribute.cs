@@ -9,4 +9,12 @@ public class CommandAttribute : System.Attribute
     public string alias { get; }
     public string className { get; }
     public bool useClassName { get; }
+
+    public CommandAttribute(string description, string alias, string className, bool useClassName)
+    {
+        this.description = description;
+        this.alias = alias;
+        this.className = className;
+        this.useClassName = useClassName;
+    }
 }

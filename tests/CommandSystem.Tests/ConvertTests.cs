@@ -87,8 +87,10 @@ public class ConvertTests
     [Fact]
     public void TextThatDoesNotFitRaisesInvalidArgumentFormatExceptionOfTheWantedType()
     {
-        var exception = ThrownBy("Teleport ten 20");
+        var thrown = Assert.Throws<Il2CppException>(() => Convert("Teleport ten 20"));
+        var exception = thrown.Il2CppObject.Pointer;
 
+        Assert.Equal("'ten' is not a valid int.", thrown.Message);
         Assert.Equal(Il2CppClassPointerStore<InvalidArgumentFormatException<int>>.NativeClassPtr, ClassOf(exception));
         Assert.Equal("ten", new InvalidArgumentFormatException<int>(exception).argument);
         Assert.Equal(Il2CppClassPointerStore<InvalidArgumentFormatException<Color>>.NativeClassPtr, ClassOf(ThrownBy("Paint a blue 1")));
