@@ -197,10 +197,6 @@ namespace Il2CppSystem.Collections.Generic
 
         private System.Collections.Generic.Dictionary<IntPtr, IntPtr> Entries => (System.Collections.Generic.Dictionary<IntPtr, IntPtr>)NativeRuntime.Peer(Pointer);
 
-        public int Count => Entries.Count;
-
-        public bool ContainsKey(TKey key) => Entries.ContainsKey(NativeRuntime.ToNative(key));
-
         public TValue this[TKey key] => NativeRuntime.Wrap<TValue>(Entries[NativeRuntime.ToNative(key)]);
     }
 }

@@ -26,11 +26,7 @@ namespace Il2CppInterop.Runtime.InteropTypes.Arrays
 
         public int Length => Items.Length;
 
-        public T this[int index]
-        {
-            get => NativeRuntime.Wrap<T>(Items[index]);
-            set => Items[index] = IL2CPP.Il2CppObjectBaseToPtr(value);
-        }
+        public T this[int index] => NativeRuntime.Wrap<T>(Items[index]);
     }
 
     public class Il2CppStructArray<T> : Il2CppObjectBase where T : unmanaged
@@ -43,10 +39,6 @@ namespace Il2CppInterop.Runtime.InteropTypes.Arrays
 
         public int Length => Items.Length;
 
-        public T this[int index]
-        {
-            get => Items[index];
-            set => Items[index] = value;
-        }
+        public T this[int index] => Items[index];
     }
 }
