@@ -131,10 +131,11 @@ public sealed class NativeClass
 
     public NativeClass Nested(string name) => nested[name];
 
-    public NativeField Field(string name) =>
-        fields.Find(f => f.Name == name) ?? Parent?.Field(name) ?? throw new MissingFieldException(FullName, name);
+    private NativeField FindField(string name) => fields.Find(f => f.Name == name) ?? Parent?.FindField(name);
 
-    public bool HasField(string name) => fields.Exists(f => f.Name == name) || Parent?.HasField(name) == true;
+    public NativeField Field(string name) => FindField(name) ?? throw new MissingFieldException(FullName, name);
+
+    public bool HasField(string name) => FindField(name) != null;
 
     public NativeMethod Method(int token) =>
         methods.Find(m => m.Token == token) ?? Parent?.Method(token) ?? throw new MissingMethodException(FullName, token.ToString());
@@ -298,9 +299,11 @@ public static unsafe class NativeRuntime
         return handle == IntPtr.Zero ? null : GCHandle.FromIntPtr(handle).Target;
     }
 
-    public static IntPtr GetField(IntPtr obj, string name) => *(IntPtr*)(obj + ClassOfObject(obj).Field(name).Offset);
+    private static IntPtr* FieldAddress(IntPtr obj, string name) => (IntPtr*)(obj + ClassOfObject(obj).Field(name).Offset);
 
-    public static void SetField(IntPtr obj, string name, IntPtr value) => *(IntPtr*)(obj + ClassOfObject(obj).Field(name).Offset) = value;
+    public static IntPtr GetField(IntPtr obj, string name) => *FieldAddress(obj, name);
+
+    public static void SetField(IntPtr obj, string name, IntPtr value) => *FieldAddress(obj, name) = value;
 
     // Strings, boxed values, arrays, types and delegates
 

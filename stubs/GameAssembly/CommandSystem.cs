@@ -135,16 +135,10 @@ internal static unsafe partial class CommandSystem
         closure.AddMethod(100663512, "<GetArgs>b__16_0", 1, (self, args) => New(parsedArgument, 100663509, args[0]));
 
         var getCommand = parsedCommand.AddMethod(100663507, "GetCommand", 0, (self, args) =>
-        {
-            var raw = TrimmedRaw(self);
-            var space = raw.IndexOf(' ');
-            return Call(parsedCommand.Method(100663503), self, NewString(space < 0 ? raw : raw[..space]));
-        });
+            Call(parsedCommand.Method(100663503), self, NewString(SplitRaw(self).command)));
         var getArgs = parsedCommand.AddMethod(100663508, "GetArgs", 0, (self, args) =>
         {
-            var raw = TrimmedRaw(self);
-            var space = raw.IndexOf(' ');
-            var rest = space < 0 ? "" : raw[(space + 1)..];
+            var rest = SplitRaw(self).rest;
             var groupifiers = (char[])Peer(parsedCommand.GetStatic("groupifiers"));
             var parts = new List<IntPtr>();
             for (var start = 0; start < rest.Length; start++)
@@ -172,5 +166,11 @@ internal static unsafe partial class CommandSystem
         });
     }
 
-    private static string TrimmedRaw(IntPtr parsedCommand) => ToManagedString(GetField(parsedCommand, "<raw>k__BackingField")).Trim();
+    /// <summary>The trimmed raw line: the command up to its first space, and the rest.</summary>
+    private static (string command, string rest) SplitRaw(IntPtr parsedCommand)
+    {
+        var raw = ToManagedString(GetField(parsedCommand, "<raw>k__BackingField")).Trim();
+        var space = raw.IndexOf(' ');
+        return space < 0 ? (raw, "") : (raw[..space], raw[(space + 1)..]);
+    }
 }
