@@ -19,8 +19,8 @@ namespace SoltaVik.CommandSystem
         public unsafe static bool HasFlag(this Il2CppSystem.Enum variable, Il2CppSystem.Enum value)
         {
             IntPtr* arguments = stackalloc IntPtr[2];
-            arguments[0] = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(variable));
-            arguments[1] = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(value));
+            arguments[0] = IL2CPP.Il2CppObjectBaseToPtrNotNull(variable);
+            arguments[1] = IL2CPP.Il2CppObjectBaseToPtrNotNull(value);
             IntPtr exception;
             IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_HasFlag_Public_Static_Boolean_Enum_Enum_0, IntPtr.Zero, (void**)arguments, out exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);

@@ -27,10 +27,7 @@ internal static unsafe partial class CommandSystem
         parserAttribute.AddField("type");
         parserAttribute.AddMethod(100663513, ".ctor", 1, (self, args) => Store(self, args, "type"));
         Define("FlagsEnumExtensions", Object).AddMethod(100663432, "HasFlag", 2, (self, args) =>
-        {
-            ulong variable = *(ulong*)args[0], value = *(ulong*)args[1];
-            return Box((variable & value) == value);
-        });
+            Box(((Enum)ToManaged(args[0])).HasFlag((Enum)ToManaged(args[1]))));
     }
 
     private static NativeClass Define(string name, NativeClass parent) => NativeRuntime.Define("CommandSystem.dll", "SoltaVik.CommandSystem", name, parent);
