@@ -14,7 +14,7 @@ using Il2CppInterop.Runtime.Runtime;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 namespace SoltaVik.CommandSystem;
 
-public class CommandSystemException : global::Il2CppSystem.Exception
+public class CommandSystemException : Il2CppSystem.Exception
 {
 	/// <summary>
 	/// The native constructor takes no arguments, so a null argument array is passed instead of a
@@ -22,12 +22,11 @@ public class CommandSystemException : global::Il2CppSystem.Exception
 	/// </summary>
 	[CallerCount(1)]
 	[CachedScanResults(RefRangeStart = 329112, RefRangeEnd = 329113, XrefRangeStart = 329108, XrefRangeEnd = 329112, MetadataInitTokenRva = 41154208L, MetadataInitFlagRva = 53677202L)]
-	public unsafe CommandSystemException() : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.CommandSystemException>.NativeClassPtr))
+	public unsafe CommandSystemException() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CommandSystemException>.NativeClassPtr))
 	{
-		IntPtr intPtr;
-		IntPtr* ptr = null;
-		global::System.IntPtr intPtr3 = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(global::SoltaVik.CommandSystem.CommandSystemException.NativeMethodInfoPtr__ctor_Public_Void_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr);
-		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exception;
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	/// <summary>
@@ -36,27 +35,27 @@ public class CommandSystemException : global::Il2CppSystem.Exception
 	/// </summary>
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 329113, XrefRangeEnd = 329118, MetadataInitTokenRva = 41154192L, MetadataInitFlagRva = 53677203L)]
 	[CallerCount(0)]
-	public unsafe CommandSystemException(global::Il2CppSystem.Exception innerException) : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.CommandSystemException>.NativeClassPtr))
+	public unsafe CommandSystemException(Il2CppSystem.Exception innerException) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CommandSystemException>.NativeClassPtr))
 	{
-		IntPtr intPtr;
+		IntPtr exception;
 		IntPtr* ptr = stackalloc IntPtr[1];
-		*ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(innerException);
-		global::System.IntPtr intPtr2 = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(global::SoltaVik.CommandSystem.CommandSystemException.NativeMethodInfoPtr__ctor_Public_Void_Exception_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr);
+		*ptr = IL2CPP.Il2CppObjectBaseToPtr(innerException);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Exception_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exception);
 		// If the native constructor itself throws, that exception is raised here rather than
 		// returning a half-built object.
-		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	static CommandSystemException()
 	{
 		// Because the class is not generic, its pointer comes straight from the name lookup, with
 		// no step that closes it over type arguments.
-		global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.CommandSystemException>.NativeClassPtr = global::Il2CppInterop.Runtime.IL2CPP.GetIl2CppClass("CommandSystem.dll", "SoltaVik.CommandSystem", "CommandSystemException");
-		global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_class_init(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.CommandSystemException>.NativeClassPtr);
-		global::SoltaVik.CommandSystem.CommandSystemException.NativeMethodInfoPtr__ctor_Public_Void_0 = global::Il2CppInterop.Runtime.IL2CPP.GetIl2CppMethodByToken(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.CommandSystemException>.NativeClassPtr, 100663454);
+		Il2CppClassPointerStore<CommandSystemException>.NativeClassPtr = IL2CPP.GetIl2CppClass("CommandSystem.dll", "SoltaVik.CommandSystem", "CommandSystemException");
+		IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<CommandSystemException>.NativeClassPtr);
+		NativeMethodInfoPtr__ctor_Public_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<CommandSystemException>.NativeClassPtr, 100663454);
 		// Each handle belongs to exactly one managed constructor. Swapping the tokens would run
 		// the wrong native constructor with a mismatched argument array.
-		global::SoltaVik.CommandSystem.CommandSystemException.NativeMethodInfoPtr__ctor_Public_Void_Exception_0 = global::Il2CppInterop.Runtime.IL2CPP.GetIl2CppMethodByToken(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.CommandSystemException>.NativeClassPtr, 100663455);
+		NativeMethodInfoPtr__ctor_Public_Void_Exception_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<CommandSystemException>.NativeClassPtr, 100663455);
 	}
 
 	/// <summary>

@@ -22,15 +22,15 @@ public class FuncCommand<T1, TResult> : Command
 	/// </summary>
 	[CachedScanResults(RefRangeStart = 329029, RefRangeEnd = 329072, XrefRangeStart = 329029, XrefRangeEnd = 329072, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	[CallerCount(43)]
-	public unsafe FuncCommand(global::Il2CppSystem.Func<T1, TResult> method) : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, TResult>>.NativeClassPtr))
+	public unsafe FuncCommand(Il2CppSystem.Func<T1, TResult> method) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<FuncCommand<T1, TResult>>.NativeClassPtr))
 	{
-		IntPtr intPtr;
+		IntPtr exception;
 		// Native calls take their arguments as an array of pointers, so one slot holds the
 		// delegate's native pointer for the single parameter.
 		IntPtr* ptr = stackalloc IntPtr[1];
-		*ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(method);
-		global::System.IntPtr intPtr2 = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(global::SoltaVik.CommandSystem.FuncCommand<T1, TResult>.NativeMethodInfoPtr__ctor_Public_Void_Func_2_T1_TResult_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr);
-		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		*ptr = IL2CPP.Il2CppObjectBaseToPtr(method);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Func_2_T1_TResult_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	static FuncCommand()
@@ -38,15 +38,15 @@ public class FuncCommand<T1, TResult> : Command
 		// The stored pointer is the class closed over the native classes of T1 and TResult. Both
 		// types must already have native class pointers, because each becomes a runtime type
 		// through them.
-		global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, TResult>>.NativeClassPtr = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_from_type(global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.IL2CPP.GetIl2CppClass("CommandSystem.dll", "SoltaVik.CommandSystem", "FuncCommand`2"))).MakeGenericType(new global::Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppReferenceArray<global::Il2CppSystem.Type>(new global::Il2CppSystem.Type[]
+		Il2CppClassPointerStore<FuncCommand<T1, TResult>>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(IL2CPP.GetIl2CppClass("CommandSystem.dll", "SoltaVik.CommandSystem", "FuncCommand`2"))).MakeGenericType(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[]
 		{
-			global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<T1>.NativeClassPtr)),
-			global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<TResult>.NativeClassPtr))
+			Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T1>.NativeClassPtr)),
+			Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<TResult>.NativeClassPtr))
 		})).TypeHandle.value);
 		// Class initialisation and the method lookup both read the stored pointer, so the store
 		// has to be filled before either of them runs.
-		global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_class_init(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, TResult>>.NativeClassPtr);
-		global::SoltaVik.CommandSystem.FuncCommand<T1, TResult>.NativeMethodInfoPtr__ctor_Public_Void_Func_2_T1_TResult_0 = global::Il2CppInterop.Runtime.IL2CPP.GetIl2CppMethodByToken(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, TResult>>.NativeClassPtr, 100663444);
+		IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<FuncCommand<T1, TResult>>.NativeClassPtr);
+		NativeMethodInfoPtr__ctor_Public_Void_Func_2_T1_TResult_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<FuncCommand<T1, TResult>>.NativeClassPtr, 100663444);
 	}
 
 	public FuncCommand(IntPtr pointer) : base(pointer)

@@ -23,35 +23,35 @@ public class FuncCommand<T1, T2, T3, TResult> : Command
 	/// </summary>
 	[CachedScanResults(RefRangeStart = 329029, RefRangeEnd = 329072, XrefRangeStart = 329029, XrefRangeEnd = 329072, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	[CallerCount(43)]
-	public unsafe FuncCommand(global::Il2CppSystem.Func<T1, T2, T3, TResult> method) : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr))
+	public unsafe FuncCommand(Il2CppSystem.Func<T1, T2, T3, TResult> method) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr))
 	{
-		IntPtr intPtr;
+		IntPtr exception;
 		// A stack array of one pointer is enough, because the native constructor takes only the
 		// delegate.
 		IntPtr* ptr = stackalloc IntPtr[1];
-		*ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(method);
-		global::System.IntPtr intPtr2 = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(global::SoltaVik.CommandSystem.FuncCommand<T1, T2, T3, TResult>.NativeMethodInfoPtr__ctor_Public_Void_Func_4_T1_T2_T3_TResult_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr);
+		*ptr = IL2CPP.Il2CppObjectBaseToPtr(method);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Func_4_T1_T2_T3_TResult_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exception);
 		// Any exception thrown by the native constructor arrives through the out value and is
 		// rethrown here as a managed exception.
-		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	static FuncCommand()
 	{
 		// The runtime type array must list T1, T2 and T3 first and TResult last, in generic
 		// parameter order, so that the closed class matches this wrapper's own type arguments.
-		global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_from_type(global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.IL2CPP.GetIl2CppClass("CommandSystem.dll", "SoltaVik.CommandSystem", "FuncCommand`4"))).MakeGenericType(new global::Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppReferenceArray<global::Il2CppSystem.Type>(new global::Il2CppSystem.Type[]
+		Il2CppClassPointerStore<FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(IL2CPP.GetIl2CppClass("CommandSystem.dll", "SoltaVik.CommandSystem", "FuncCommand`4"))).MakeGenericType(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[]
 		{
-			global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<T1>.NativeClassPtr)),
-			global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<T2>.NativeClassPtr)),
-			global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<T3>.NativeClassPtr)),
-			global::Il2CppSystem.Type.internal_from_handle(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_class_get_type(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<TResult>.NativeClassPtr))
+			Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T1>.NativeClassPtr)),
+			Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T2>.NativeClassPtr)),
+			Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T3>.NativeClassPtr)),
+			Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<TResult>.NativeClassPtr))
 		})).TypeHandle.value);
-		global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_class_init(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr);
+		IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr);
 		// The handle is set once here and read by every delegate construction. It is available
 		// before the first instance is built, because the static constructor runs before that
 		// point.
-		global::SoltaVik.CommandSystem.FuncCommand<T1, T2, T3, TResult>.NativeMethodInfoPtr__ctor_Public_Void_Func_4_T1_T2_T3_TResult_0 = global::Il2CppInterop.Runtime.IL2CPP.GetIl2CppMethodByToken(global::Il2CppInterop.Runtime.Il2CppClassPointerStore<global::SoltaVik.CommandSystem.FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr, 100663446);
+		NativeMethodInfoPtr__ctor_Public_Void_Func_4_T1_T2_T3_TResult_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<FuncCommand<T1, T2, T3, TResult>>.NativeClassPtr, 100663446);
 	}
 
 	/// <summary>
