@@ -19,8 +19,8 @@ namespace SoltaVik.CommandSystem
             : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ActionCommand>.NativeClassPtr))
         {
             IntPtr* ptr = stackalloc IntPtr[1];
-            ptr[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)method);
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, out var exc);
+            ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(method);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
@@ -48,7 +48,7 @@ namespace SoltaVik.CommandSystem
         {
             IntPtr* ptr = stackalloc IntPtr[1];
             ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(method);
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_1_T1_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, out var exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_1_T1_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
@@ -79,7 +79,7 @@ namespace SoltaVik.CommandSystem
         {
             IntPtr* ptr = stackalloc IntPtr[1];
             ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(method);
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_2_T1_T2_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, out var exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_2_T1_T2_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
@@ -111,7 +111,7 @@ namespace SoltaVik.CommandSystem
         {
             IntPtr* ptr = stackalloc IntPtr[1];
             ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(method);
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_3_T1_T2_T3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, out var exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_3_T1_T2_T3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
@@ -144,7 +144,7 @@ namespace SoltaVik.CommandSystem
         {
             IntPtr* ptr = stackalloc IntPtr[1];
             ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(method);
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_4_T1_T2_T3_T4_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, out var exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Action_4_T1_T2_T3_T4_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 

@@ -24,8 +24,8 @@ namespace SoltaVik.CommandSystem
             : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<MethodInfoCommand>.NativeClassPtr))
         {
             IntPtr* ptr = stackalloc IntPtr[1];
-            ptr[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)method);
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_MethodInfo_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, out var exc);
+            ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(method);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_MethodInfo_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
@@ -34,11 +34,10 @@ namespace SoltaVik.CommandSystem
         public static unsafe Il2CppSystem.Delegate MakeDelegate(Il2CppSystem.Reflection.MethodInfo method)
         {
             IntPtr* param = stackalloc IntPtr[1];
-            param[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)method);
+            param[0] = IL2CPP.Il2CppObjectBaseToPtr(method);
             IntPtr value = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MakeDelegate_Private_Static_Delegate_MethodInfo_0, IntPtr.Zero, (void**)param, out var exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
-            IntPtr intPtr = value;
-            return (intPtr == IntPtr.Zero) ? null : new Il2CppSystem.Delegate(intPtr);
+            return (value == IntPtr.Zero) ? null : new Il2CppSystem.Delegate(value);
         }
 
         public MethodInfoCommand(IntPtr pointer)
@@ -56,8 +55,7 @@ namespace SoltaVik.CommandSystem
             public unsafe __c()
                 : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<__c>.NativeClassPtr))
             {
-                IntPtr* ptr = null;
-                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr, out var exc);
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out var exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
             }
 
@@ -65,13 +63,12 @@ namespace SoltaVik.CommandSystem
             [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 328975, XrefRangeEnd = 328976, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
             public unsafe Il2CppSystem.Type _MakeDelegate_b__1_0(Il2CppSystem.Reflection.ParameterInfo x)
             {
-                IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
-                IntPtr* ptr2 = stackalloc IntPtr[1];
-                ptr2[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)x);
-                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__MakeDelegate_b__1_0_Internal_Type_ParameterInfo_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)ptr2, out var exc);
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr* ptr = stackalloc IntPtr[1];
+                ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(x);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__MakeDelegate_b__1_0_Internal_Type_ParameterInfo_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out var exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
-                IntPtr intPtr = result;
-                return (intPtr == IntPtr.Zero) ? null : new Il2CppSystem.Type(intPtr);
+                return (result == IntPtr.Zero) ? null : new Il2CppSystem.Type(result);
             }
 
             public __c(IntPtr pointer) :
@@ -93,12 +90,11 @@ namespace SoltaVik.CommandSystem
                 {
                     var value = IntPtr.Zero;
                     IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9, &value);
-                    IntPtr intPtr = value;
-                    return (intPtr == IntPtr.Zero) ? null : new MethodInfoCommand.__c(value);
+                    return (value == IntPtr.Zero) ? null : new MethodInfoCommand.__c(value);
                 }
                 set
                 {
-                    IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr___9, (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+                    IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr___9, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
                 }
             }
 
@@ -109,12 +105,11 @@ namespace SoltaVik.CommandSystem
                 {
                     var value = IntPtr.Zero;
                     IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9__1_0, &value);
-                    IntPtr intPtr = value;
-                    return (intPtr == IntPtr.Zero) ? null : new Il2CppSystem.Converter<Il2CppSystem.Reflection.ParameterInfo, Il2CppSystem.Type>(value);
+                    return (value == IntPtr.Zero) ? null : new Il2CppSystem.Converter<Il2CppSystem.Reflection.ParameterInfo, Il2CppSystem.Type>(value);
                 }
                 set
                 {
-                    IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr___9__1_0, (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+                    IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr___9__1_0, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
                 }
             }
 
