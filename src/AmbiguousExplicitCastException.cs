@@ -31,15 +31,15 @@ namespace SoltaVik.CommandSystem
         [CachedScanResults(RefRangeStart = 329631, RefRangeEnd = 329632, XrefRangeStart = 329631, XrefRangeEnd = 329632, MetadataInitTokenRva = 41154208L, MetadataInitFlagRva = 53677202L)]
         public unsafe AmbiguousExplicitCastException(string cast, Il2CppReferenceArray<Il2CppSystem.Type> conflicts) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<AmbiguousExplicitCastException>.NativeClassPtr))
         {
-            IntPtr intPtr;
+            IntPtr exception;
             // Two argument slots, in the native constructor's parameter order: the cast string
             // first, then the conflicts array.
-            IntPtr* intPtr2 = stackalloc IntPtr[2];
-            *intPtr2 = IL2CPP.ManagedStringToIl2Cpp(cast);
-            *(intPtr2 + 1) = IL2CPP.Il2CppObjectBaseToPtr(conflicts);
-            IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(AmbiguousExplicitCastException.NativeMethodInfoPtr__ctor_Public_Void_String_Il2CppReferenceArray_1_Type_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, out intPtr);
+            IntPtr* ptr = stackalloc IntPtr[2];
+            *ptr = IL2CPP.ManagedStringToIl2Cpp(cast);
+            ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(conflicts);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_Il2CppReferenceArray_1_Type_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exception);
             // A failure inside the native constructor surfaces here as a managed exception.
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         public override unsafe string Message
@@ -51,13 +51,12 @@ namespace SoltaVik.CommandSystem
                 // The result is discarded: the call only makes the getter fail early when the
                 // wrapper has no native object.
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
-                IntPtr* ptr = null;
+                IntPtr exception;
                 // Virtual lookup on the live object lets a native override build the text, which
                 // may draw on both cast and conflicts.
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), AmbiguousExplicitCastException.NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr);
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
-                return IL2CPP.Il2CppStringToManaged(intPtr2);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return IL2CPP.Il2CppStringToManaged(result);
             }
         }
 
@@ -108,7 +107,7 @@ namespace SoltaVik.CommandSystem
                 Il2CppReferenceArray<Il2CppSystem.Type> result;
                 // A zero pointer yields null rather than a wrapper around nothing, so callers must
                 // check for null before enumerating the types.
-                if (intPtr2 == (IntPtr)0)
+                if (intPtr2 == IntPtr.Zero)
                 {
                     result = null;
                 }

@@ -38,7 +38,7 @@ namespace SoltaVik.CommandSystem
         /// Binds this wrapper to an existing native object without running any native constructor.
         /// The three-argument constructor also goes through here, with a newly allocated object.
         /// </summary>
-        public unsafe CommandBuildingException(IntPtr obj0) : base(obj0)
+        public unsafe CommandBuildingException(IntPtr pointer) : base(pointer)
         {
         }
 
@@ -88,13 +88,12 @@ namespace SoltaVik.CommandSystem
                 // The result is discarded, so this call serves only to check that the wrapper is
                 // bound before anything is invoked.
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr num1;
-                void** num2 = null;
+                IntPtr exception;
                 // The override is resolved from the object's runtime class, so a native subclass's
                 // Message is the one called. It takes no arguments, hence the null argument array.
-                IntPtr obj = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), num2, out num1);
-                Il2CppException.RaiseExceptionIfNecessary(num1);
-                return IL2CPP.Il2CppStringToManaged(obj);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return IL2CPP.Il2CppStringToManaged(result);
             }
         }
 
@@ -107,7 +106,7 @@ namespace SoltaVik.CommandSystem
         public unsafe CommandBuildingException(Il2CppSystem.Type type, Il2CppSystem.Reflection.MemberInfo member, Il2CppSystem.Exception innerException)
           : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CommandBuildingException>.NativeClassPtr))
         {
-            IntPtr obj;
+            IntPtr exception;
             IntPtr* voidPointerArray = stackalloc IntPtr[3];
 
             *voidPointerArray = IL2CPP.Il2CppObjectBaseToPtr(type);
@@ -116,10 +115,10 @@ namespace SoltaVik.CommandSystem
             voidPointerArray[1] = IL2CPP.Il2CppObjectBaseToPtr(member);
             voidPointerArray[2] = IL2CPP.Il2CppObjectBaseToPtr(innerException);
 
-            IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Type_MemberInfo_Exception_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) voidPointerArray, out obj);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Type_MemberInfo_Exception_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) voidPointerArray, out exception);
             // A native exception thrown by the constructor surfaces here as a managed exception
             // out of this constructor.
-            Il2CppException.RaiseExceptionIfNecessary(obj);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
     }
 }

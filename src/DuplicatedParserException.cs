@@ -33,7 +33,7 @@ namespace SoltaVik.CommandSystem
         /// <summary>
         /// Wraps an already existing native object, and no native constructor runs.
         /// </summary>
-        public unsafe DuplicatedParserException(IntPtr obj0) : base(obj0)
+        public unsafe DuplicatedParserException(IntPtr pointer) : base(pointer)
         {
         }
 
@@ -66,13 +66,12 @@ namespace SoltaVik.CommandSystem
             {
                 // Only checks that the wrapper is bound, and its result is unused.
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr num1;
-                void** num2 = null;
+                IntPtr exception;
                 // Dispatches virtually through the object's class so that an override further down
                 // is the one called, with no arguments passed.
-                IntPtr obj = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), num2, out num1);
-                Il2CppException.RaiseExceptionIfNecessary(num1);
-                return IL2CPP.Il2CppStringToManaged(obj);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return IL2CPP.Il2CppStringToManaged(result);
             }
         }
 
@@ -85,13 +84,13 @@ namespace SoltaVik.CommandSystem
         public unsafe DuplicatedParserException(ParserAttribute parser)
           : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<DuplicatedParserException>.NativeClassPtr))
         {
-            IntPtr obj;
+            IntPtr exception;
             // One slot, holding the parser's native pointer, to match the native constructor's
             // single parameter.
             IntPtr* voidPointerArray = stackalloc IntPtr[1];
             *voidPointerArray = IL2CPP.Il2CppObjectBaseToPtr(parser);
-            IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ParserAttribute_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) voidPointerArray, out obj);
-            Il2CppException.RaiseExceptionIfNecessary(obj);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ParserAttribute_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) voidPointerArray, out exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
     }
 }

@@ -27,15 +27,15 @@ namespace SoltaVik.CommandSystem
         [CachedScanResults(RefRangeStart = 329139, RefRangeEnd = 329141, XrefRangeStart = 329139, XrefRangeEnd = 329141, MetadataInitTokenRva = 41154208L, MetadataInitFlagRva = 53677202L)]
         public unsafe ExplicitCastNotFoundException(string cast) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ExplicitCastNotFoundException>.NativeClassPtr))
         {
-            IntPtr intPtr;
+            IntPtr exception;
             // The native invoke takes an array of pointers to arguments, so one slot holds the
             // single converted string.
-            IntPtr* intPtr2 = stackalloc IntPtr[1];
-            *intPtr2 = IL2CPP.ManagedStringToIl2Cpp(cast);
-            IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(ExplicitCastNotFoundException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, out intPtr);
-            // Any exception thrown inside the native constructor comes back through intPtr and is
+            IntPtr* ptr = stackalloc IntPtr[1];
+            *ptr = IL2CPP.ManagedStringToIl2Cpp(cast);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exception);
+            // Any exception thrown inside the native constructor comes back through exception and is
             // raised here as a managed one, instead of leaving a half-built object unnoticed.
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         public override unsafe string Message
@@ -47,14 +47,13 @@ namespace SoltaVik.CommandSystem
                 // The result is discarded: the call only makes the getter fail early when the
                 // wrapper has no native object.
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
+                IntPtr exception;
                 // The native getter takes no arguments, so a null argument array is passed.
-                IntPtr* ptr = null;
                 // The method is resolved virtually on the actual native object, so an override in
                 // a native subclass supplies the text.
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ExplicitCastNotFoundException.NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr);
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
-                return IL2CPP.Il2CppStringToManaged(intPtr2);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return IL2CPP.Il2CppStringToManaged(result);
             }
         }
 

@@ -33,7 +33,7 @@ namespace SoltaVik.CommandSystem
         /// Binds to an existing native object, and it is used by the one-argument constructor right
         /// after allocation.
         /// </summary>
-        public unsafe NoValidParserFoundException(IntPtr obj0) : base(obj0)
+        public unsafe NoValidParserFoundException(IntPtr pointer) : base(pointer)
         {
         }
 
@@ -66,13 +66,12 @@ namespace SoltaVik.CommandSystem
             {
                 // Only checks that the wrapper is bound, and its result is unused.
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr num1;
-                void** num2 = null;
-                IntPtr obj = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), num2, out num1);
+                IntPtr exception;
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Message_Public_Virtual_get_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
                 // Converts a native exception from the getter into a managed one before the
                 // returned string is converted.
-                Il2CppException.RaiseExceptionIfNecessary(num1);
-                return IL2CPP.Il2CppStringToManaged(obj);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
+                return IL2CPP.Il2CppStringToManaged(result);
             }
         }
 
@@ -85,13 +84,13 @@ namespace SoltaVik.CommandSystem
         public unsafe NoValidParserFoundException(Il2CppSystem.Type type)
           : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NoValidParserFoundException>.NativeClassPtr))
         {
-            IntPtr obj;
+            IntPtr exception;
             IntPtr* voidPointerArray = stackalloc IntPtr[1];
             *voidPointerArray = IL2CPP.Il2CppObjectBaseToPtr(type);
-            IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Type_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) voidPointerArray, out obj);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Type_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) voidPointerArray, out exception);
             // Any native exception from the constructor is rethrown here as a managed one, so the
             // constructor does not complete.
-            Il2CppException.RaiseExceptionIfNecessary(obj);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
     }
 }
