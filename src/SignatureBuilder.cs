@@ -20,9 +20,9 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
     {
         IntPtr value = default(IntPtr);
         IntPtr* ptr = stackalloc IntPtr[2];
-        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)method);
-        *(IntPtr*)((IntPtr)ptr + (nint)1 * (nint)sizeof(IntPtr)) = Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(name);
-        IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_Build_Public_Static_String_MethodInfo_String_0, (IntPtr)0, (void**)ptr, out value);
+        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(method);
+        ptr[1] = Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(name);
+        IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_Build_Public_Static_String_MethodInfo_String_0, IntPtr.Zero, (void**)ptr, out value);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(value);
         return Il2CppInterop.Runtime.IL2CPP.Il2CppStringToManaged(intPtr);
     }
@@ -33,9 +33,9 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
     {
         IntPtr value = default(IntPtr);
         IntPtr* ptr = stackalloc IntPtr[2];
-        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)signature);
-        *(IntPtr*)((IntPtr)ptr + (nint)1 * (nint)sizeof(IntPtr)) = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)parameters);
-        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_AddParameters_Private_Static_Void_StringBuilder_Il2CppReferenceArray_1_ParameterInfo_0, (IntPtr)0, (void**)ptr, out value);
+        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(signature);
+        ptr[1] = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(parameters);
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_AddParameters_Private_Static_Void_StringBuilder_Il2CppReferenceArray_1_ParameterInfo_0, IntPtr.Zero, (void**)ptr, out value);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(value);
     }
 
@@ -45,9 +45,9 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
     {
         IntPtr value = default(IntPtr);
         IntPtr* ptr = stackalloc IntPtr[2];
-        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)signature);
-        *(IntPtr*)((IntPtr)ptr + (nint)1 * (nint)sizeof(IntPtr)) = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)parameter);
-        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_AddParameter_Private_Static_Void_StringBuilder_ParameterInfo_0, (IntPtr)0, (void**)ptr, out value);
+        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(signature);
+        ptr[1] = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(parameter);
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_AddParameter_Private_Static_Void_StringBuilder_ParameterInfo_0, IntPtr.Zero, (void**)ptr, out value);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(value);
     }
 
@@ -57,8 +57,8 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
     {
         IntPtr value = default(IntPtr);
         IntPtr* ptr = stackalloc IntPtr[1];
-        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)type);
-        IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_TypeToString_Public_Static_String_Type_0, (IntPtr)0, (void**)ptr, out value);
+        *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(type);
+        IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.NativeMethodInfoPtr_TypeToString_Public_Static_String_Type_0, IntPtr.Zero, (void**)ptr, out value);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(value);
         return Il2CppInterop.Runtime.IL2CPP.Il2CppStringToManaged(intPtr);
     }
@@ -85,12 +85,11 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
         {
             IntPtr value;
             Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(SoltaVik.CommandSystem.SignatureBuilder.NativeFieldInfoPtr_aliases, (void*)(&value));
-            IntPtr value2 = value;
-            return (value2 != (IntPtr)0) ? new Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Type, string>(value2) : null;
+            return (value != IntPtr.Zero) ? new Il2CppSystem.Collections.Generic.Dictionary<Il2CppSystem.Type, string>(value) : null;
         }
         set
         {
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_set_value(SoltaVik.CommandSystem.SignatureBuilder.NativeFieldInfoPtr_aliases, (void*)(void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)(object)value));
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_set_value(SoltaVik.CommandSystem.SignatureBuilder.NativeFieldInfoPtr_aliases, (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
@@ -112,8 +111,7 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
             : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<SoltaVik.CommandSystem.SignatureBuilder.__c>.NativeClassPtr))
         {
             IntPtr value = default(IntPtr);
-            IntPtr* param = null;
-            IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)param, out value);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out value);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(value);
         }
 
@@ -121,11 +119,11 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
         [Il2CppInterop.Common.Attributes.CachedScanResultsAttribute(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 330247, XrefRangeEnd = 330252, MetadataInitTokenRva = 41118952L, MetadataInitFlagRva = 53677302L)]
         public unsafe bool _Build_b__1_0(Il2CppSystem.Reflection.ParameterInfo x)
         {
-            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr value = default(IntPtr);
             IntPtr* ptr = stackalloc IntPtr[1];
-            *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)x);
-            IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeMethodInfoPtr__Build_b__1_0_Internal_Boolean_ParameterInfo_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)ptr, out value);
+            *ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(x);
+            IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeMethodInfoPtr__Build_b__1_0_Internal_Boolean_ParameterInfo_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out value);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(value);
             return *(bool*)(void*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(intPtr);
         }
@@ -151,12 +149,11 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
             {
                 IntPtr value;
                 Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeFieldInfoPtr___9, (void*)(&value));
-                IntPtr value2 = value;
-                return (value2 != (IntPtr)0) ? new SoltaVik.CommandSystem.SignatureBuilder.__c(value2) : null;
+                return (value != IntPtr.Zero) ? new SoltaVik.CommandSystem.SignatureBuilder.__c(value) : null;
             }
             set
             {
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_set_value(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeFieldInfoPtr___9, (void*)(void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)(object)value));
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_set_value(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeFieldInfoPtr___9, (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -166,12 +163,11 @@ public abstract class SignatureBuilder : Il2CppSystem.Object
             {
                 IntPtr value;
                 Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeFieldInfoPtr___9__1_0, (void*)(&value));
-                IntPtr value2 = value;
-                return (value2 != (IntPtr)0) ? new Il2CppSystem.Predicate<Il2CppSystem.Reflection.ParameterInfo>(value2) : null;
+                return (value != IntPtr.Zero) ? new Il2CppSystem.Predicate<Il2CppSystem.Reflection.ParameterInfo>(value) : null;
             }
             set
             {
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_set_value(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeFieldInfoPtr___9__1_0, (void*)(void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)(object)value));
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_set_value(SoltaVik.CommandSystem.SignatureBuilder.__c.NativeFieldInfoPtr___9__1_0, (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
     }
