@@ -26,7 +26,7 @@ namespace SoltaVik.CommandSystem
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				var __args = stackalloc IntPtr[1];
-				__args[0] = value == null ? IntPtr.Zero : ((Il2CppObjectBase)value).Pointer;
+				__args[0] = value == null ? IntPtr.Zero : value.Pointer;
 				IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_parameters_Private_set_Void_Il2CppReferenceArray_1_ParameterInfo_0, Pointer, (void**)__args, out var exc);
 				Il2CppException.RaiseExceptionIfNecessary(exc);
 			}
@@ -52,7 +52,7 @@ namespace SoltaVik.CommandSystem
 		public Signature(Command command) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<Signature>.NativeClassPtr))
 		{
 			var __args = stackalloc IntPtr[1];
-			__args[0] = command == null ? IntPtr.Zero : ((Il2CppObjectBase)command).Pointer;
+			__args[0] = command == null ? IntPtr.Zero : command.Pointer;
 			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_Command_0, Pointer, (void**)__args, out var exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
@@ -64,7 +64,7 @@ namespace SoltaVik.CommandSystem
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			var __args = stackalloc IntPtr[1];
-			__args[0] = args == null ? IntPtr.Zero : ((Il2CppObjectBase)args).Pointer;
+			__args[0] = args == null ? IntPtr.Zero : args.Pointer;
 			var ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Matches_Internal_Boolean_Il2CppReferenceArray_1_ParsedArgument_0, Pointer, (void**)__args, out var exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			var returnValue = *(bool*)IL2CPP.il2cpp_object_unbox(ret).ToPointer();
@@ -78,8 +78,8 @@ namespace SoltaVik.CommandSystem
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			var __args = stackalloc IntPtr[2];
-			__args[0] = args == null ? IntPtr.Zero : ((Il2CppObjectBase)args).Pointer;
-			__args[1] = parser == null ? IntPtr.Zero : ((Il2CppObjectBase)parser).Pointer;
+			__args[0] = args == null ? IntPtr.Zero : args.Pointer;
+			__args[1] = parser == null ? IntPtr.Zero : parser.Pointer;
 			var ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Convert_Internal_Il2CppReferenceArray_1_Object_Il2CppReferenceArray_1_ParsedArgument_ArgumentsParser_0, Pointer, (void**)__args, out var exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			return ret == IntPtr.Zero ? null : new Il2CppReferenceArray<Il2CppSystem.Object>(ret);
@@ -129,7 +129,7 @@ namespace SoltaVik.CommandSystem
 			{
 				var __this = Pointer;
 				var __value = (byte*)__this.ToPointer() + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__parameters_k__BackingField);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(__this, (IntPtr)__value, value == null ? IntPtr.Zero : ((Il2CppObjectBase)value).Pointer);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(__this, (IntPtr)__value, value == null ? IntPtr.Zero : value.Pointer);
 			}
 		}
 
@@ -180,7 +180,7 @@ namespace SoltaVik.CommandSystem
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				var __args = stackalloc IntPtr[1];
-				__args[0] = x == null ? IntPtr.Zero : ((Il2CppObjectBase)x).Pointer;
+				__args[0] = x == null ? IntPtr.Zero : x.Pointer;
 				var ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__8_0_Internal_Boolean_ParameterInfo_0, Pointer, (void**)__args, out var exc);
 				Il2CppException.RaiseExceptionIfNecessary(exc);
 				var returnValue = *(bool*)IL2CPP.il2cpp_object_unbox(ret).ToPointer();
@@ -194,7 +194,7 @@ namespace SoltaVik.CommandSystem
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				var __args = stackalloc IntPtr[1];
-				__args[0] = x == null ? IntPtr.Zero : ((Il2CppObjectBase)x).Pointer;
+				__args[0] = x == null ? IntPtr.Zero : x.Pointer;
 				var ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__Matches_b__9_0_Internal_Boolean_ParameterInfo_0, Pointer, (void**)__args, out var exc);
 				Il2CppException.RaiseExceptionIfNecessary(exc);
 				var returnValue = *(bool*)IL2CPP.il2cpp_object_unbox(ret).ToPointer();
