@@ -1,15 +1,12 @@
-#nullable disable
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
 using System;
 
-#nullable enable
 namespace SoltaVik.CommandSystem;
 
-public class ParserAttribute :
 #nullable disable
-    Il2CppSystem.Attribute
+public class ParserAttribute : Il2CppSystem.Attribute
 {
     private static readonly IntPtr NativeFieldInfoPtr_type;
     private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_Type_0;
